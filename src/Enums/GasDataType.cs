@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Gas.Enums;
+
+public enum GasDataType
+{
+    Acetylene
+}
